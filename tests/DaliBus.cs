@@ -67,6 +67,13 @@ namespace DaliController.Tests
             return Form.Controls.Find(name, true)[0].Text;
         }
 
+        /// <summary>The actual level that Read variables shows.</summary>
+        public string ActualLevel()
+        {
+            Click("buttonReadVariables");
+            return Text("textBoxActualDimLevel");
+        }
+
         public void SetText(string name, string text)
         {
             Form.Controls.Find(name, true)[0].Text = text;

@@ -11,12 +11,6 @@ namespace DaliController.Tests
     /// </summary>
     public class JobTests
     {
-        static string ActualLevel(DaliBus bus)
-        {
-            bus.Click("buttonReadVariables");
-            return bus.Text("textBoxActualDimLevel");
-        }
-
         [Fact]
         public void StartOpensTheWindowOnTheNamedPort()
         {
@@ -130,7 +124,7 @@ namespace DaliController.Tests
                 foreach (string[] step in steps)
                 {
                     bus.Click(step[0]);
-                    Assert.Equal(step[0] + " " + step[1], step[0] + " " + ActualLevel(bus));
+                    Assert.Equal(step[0] + " " + step[1], step[0] + " " + bus.ActualLevel());
                 }
             }
         }
@@ -142,15 +136,15 @@ namespace DaliController.Tests
             {
                 bus.Click("buttonLevel_50");
                 Assert.Equal("229 [50.5%]", bus.Text("textBoxLevel"));
-                Assert.Equal("229", ActualLevel(bus));
+                Assert.Equal("229", bus.ActualLevel());
                 bus.Click("buttonLevelMask");
                 Assert.Equal("Mask", bus.Text("textBoxLevel"));
-                Assert.Equal("229", ActualLevel(bus));
+                Assert.Equal("229", bus.ActualLevel());
                 bus.Scroll("vScrollBarArc", 254 - 100);
-                Assert.Equal("100", ActualLevel(bus));
+                Assert.Equal("100", bus.ActualLevel());
                 Assert.Equal(100, bus.Find<HScrollBar>("hScrollBarLevel1").Value);
                 bus.Scroll("hScrollBarLevel1", 60);
-                Assert.Equal("60", ActualLevel(bus));
+                Assert.Equal("60", bus.ActualLevel());
                 Assert.Equal(254 - 60, bus.Find<VScrollBar>("vScrollBarArc").Value);
             }
         }
@@ -165,7 +159,7 @@ namespace DaliController.Tests
                 bus.Click("buttonSceneSave");
                 bus.Click("buttonOff");
                 bus.Click("buttonScene3");
-                Assert.Equal("100", ActualLevel(bus));
+                Assert.Equal("100", bus.ActualLevel());
             }
         }
 
@@ -235,7 +229,7 @@ namespace DaliController.Tests
             {
                 bus.Tick("checkBoxColorScene2", true);
                 bus.Scroll("hScrollBarSetColorSceneLevel2", 200);
-                Assert.Equal("200", ActualLevel(bus));
+                Assert.Equal("200", bus.ActualLevel());
                 bus.SetText("comboBoxSetColorSceneCCT2", "3000");
                 bus.Click("buttonColorTemperatureSceneSave");
                 bus.Click("buttonColorTemperatureSceneRead");
@@ -295,7 +289,7 @@ namespace DaliController.Tests
                 bus.Tick("checkBoxScene5", true);
                 bus.Scroll("hScrollBarSceneLevel5", 100);
                 Assert.Equal("100[1.49%]", bus.Text("textBoxSetScene5"));
-                Assert.Equal("100", ActualLevel(bus));
+                Assert.Equal("100", bus.ActualLevel());
                 bus.Click("buttonSceneSave");
                 bus.Click("buttonSceneRead");
                 Assert.True(bus.Find<CheckBox>("checkBoxScene5").Checked);

@@ -89,8 +89,8 @@ class Gear
         else PowerFailure = false;
     }
 
-    // DT8: a store of a level also stores the temporary colour temperature, when there is one.
-    void StoreTc(ref int slot) { if (Type == 8 && TempTc != Mask) { slot = TempTc; TempTc = Mask; } }
+    // DT8: a store of a level also stores the temporary colour temperature (MASK: none).
+    void StoreTc(ref int slot) { if (Type == 8) { slot = TempTc; TempTc = Mask; } }
 
     void Config(int op)
     {
