@@ -374,8 +374,9 @@ namespace DaliController
 			textBoxLevelShow(Value_ARC,checkBoxLinear.Checked);
 
 			// While the thumb is still held, only the text is updated. The level is sent once on
-			// release, which stops a flood of bus frames during a drag.
-			if(vScrollBarArc.Capture==false)
+			// release (EndScroll; Mono still holds the mouse capture then), which stops a flood of
+			// bus frames during a drag.
+			if(e.Type==ScrollEventType.EndScroll)
 			{
 				setLevelDap(selectedDaliAddress,Value_ARC,checkBoxLinear.Checked);
 			}
@@ -651,7 +652,7 @@ namespace DaliController
 			// the kelvin text divides by zero, so Minimum must stay at 1 or more.
 			Value_CCT=hScrollBarColorTemperature.Maximum-hScrollBarColorTemperature.Value+hScrollBarColorTemperature.Minimum;
 			textBoxColorTemperature.Text =(1000000/Value_CCT/100*100).ToString()+"K";
-			if(hScrollBarColorTemperature.Capture==false)
+			if(e.Type==ScrollEventType.EndScroll)
 			{
 				sendColorTemperature(selectedDaliAddress,Value_CCT);
 			}
@@ -665,7 +666,7 @@ namespace DaliController
 		{
 			Value_ARC=(byte)hScrollBarLevel1.Value ;
 			textBoxLevelShow(Value_ARC,checkBoxLinear.Checked);
-			if(hScrollBarLevel1.Capture==false)
+			if(e.Type==ScrollEventType.EndScroll)
 			{
 				setLevelDap(selectedDaliAddress,Value_ARC,checkBoxLinear.Checked);
 			}

@@ -99,13 +99,19 @@ namespace DaliController.Tests
             Find<CheckBox>(name).Checked = ticked;
         }
 
-        /// <summary>Moves a scroll bar and raises its Scroll event, as a released drag does.</summary>
+        /// <summary>
+        /// Moves a scroll bar and raises its Scroll events as a mouse drag does under Mono: the
+        /// mouse stays captured until after the EndScroll event.
+        /// </summary>
         public void Scroll(string name, int value)
         {
             ScrollBar bar = Find<ScrollBar>(name);
+            MethodInfo onScroll = typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance);
+            bar.Capture = true;
             bar.Value = value;
-            typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.EndScroll, value) });
+            onScroll.Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbTrack, value) });
+            onScroll.Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.EndScroll, value) });
+            bar.Capture = false;
         }
 
         TreeView Tree
