@@ -13,7 +13,8 @@ namespace DaliController
         byte Value_ARC;
         // Colour temperature in mirek.
         int Value_CCT;
-        // The device type found at each short address, 0 when the address is free.
+        // The device type found at each short address. 0 is also a device type (fluorescent lamp):
+        // an address is in use when TreeNodeDevices holds its node.
         byte[] foundAddress = new byte[64];
         TreeNode[] TreeNodeDevice = new TreeNode[64];
         // Every node's Name is the address that selecting it sends to; 255 means all gear.
@@ -52,7 +53,7 @@ namespace DaliController
         byte foundUnusedAddress()
         {
             byte address = 0;
-            while (address < 64 && foundAddress[address] != 0)
+            while (address < 64 && TreeNodeDevices.Nodes.ContainsKey((address << 1).ToString()))
                 address++;
             return address;
         }
@@ -131,7 +132,7 @@ namespace DaliController
 
         void updateToolStripStatusLabelAddressCount()
         {
-            toolStripStatusLabelAddressCount.Text = "Addresses: " + foundAddress.Count(type => type != 0);
+            toolStripStatusLabelAddressCount.Text = "Addresses: " + Enumerable.Range(0, 64).Count(n => TreeNodeDevices.Nodes.ContainsKey((n << 1).ToString()));
         }
     }
 }

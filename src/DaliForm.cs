@@ -245,8 +245,9 @@ namespace DaliController
 					foundAddress[index]=0;
 
 				updateToolStripStatusLabelAddressCount();
-			}else{
-				// selectedDaliAddress holds the wire form, so >>1 gives the slot index.
+			}else if(((byte)(selectedDaliAddress>>1))<=0x3f){
+				// selectedDaliAddress holds the wire form, so >>1 gives the slot index. A group
+				// (128 or more) keeps its node; its members leave the list on the next search.
 				foundAddress[(byte)(selectedDaliAddress>>1)]=0;
 				treeViewDali.SelectedNode.Remove();
 				treeviewDelDeviceFromGroupByName(selectedDaliAddress.ToString());

@@ -47,6 +47,37 @@ namespace DaliController.Tests
         }
 
         [Fact]
+        public void DeviceType0GearKeepsItsAddressAndIsCounted()
+        {
+            using (var bus = new DaliBus("0:0", "6:-"))
+            {
+                bus.Click("buttonExtendedAddressing");
+                bus.Click("buttonSearchDevices");
+                Assert.Equal(new[] { "Fluorescent lamp(A00)", "LED module(A01)" }, bus.Devices());
+                Assert.Equal("Addresses: 2", bus.Find<StatusStrip>("statusStripDali").Items[0].Text);
+            }
+        }
+
+        [Fact]
+        public void DeleteAddressOfAGroupDeletesItsMembersAndKeepsTheGroupNodes()
+        {
+            using (var bus = new DaliBus("6:0", "6:1"))
+            {
+                bus.Click("buttonSearchDevices");
+                bus.Select(1);
+                bus.Tick("checkBoxGroup5", true);
+                bus.Click("buttonGroupSave");
+                bus.Click("buttonSearchDevices");
+                var tree = bus.Find<TreeView>("treeViewDali");
+                tree.SelectedNode = tree.Nodes[1].Nodes[5];
+                bus.Click("buttonDeleteAddress");
+                Assert.Equal(16, tree.Nodes[1].Nodes.Count);
+                bus.Click("buttonSearchDevices");
+                Assert.Equal(new[] { "LED module(A00)" }, bus.Devices());
+            }
+        }
+
+        [Fact]
         public void ChangeAddressRefusesEmptyOutOfRangeTextAndNoSingleSelection()
         {
             using (var bus = new DaliBus("6:0"))
