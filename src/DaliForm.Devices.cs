@@ -132,7 +132,7 @@ namespace DaliController
 
         void updateToolStripStatusLabelAddressCount()
         {
-            toolStripStatusLabelAddressCount.Text = "Addresses: " + Enumerable.Range(0, 64).Count(n => TreeNodeDevices.Nodes.ContainsKey((n << 1).ToString()));
+            toolStripStatusLabelAddressCount.Text = "Addresses: " + TreeNodeDevices.Nodes.Count;
         }
     }
 }
