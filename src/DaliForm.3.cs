@@ -170,8 +170,8 @@ namespace DaliController
                     else if ((recValue16 >> 8 & 0x20) == 0x20)
                     {
                         // Only when bit 0x20 of the high byte is set is the mirek value read with
-                        // selector 0xE2. If the bit is clear, the CCT box keeps whatever the clear
-                        // loop left.
+                        // selector 0xE2. If the bit is clear, the CCT box is left empty, as the
+                        // clear loop left it.
                         readColorTemperatureValue(selectedDaliAddress, 0xE2, out recValue16, out recType);
 
                         if (recType == 2)
@@ -191,6 +191,11 @@ namespace DaliController
                         {
                             ((ComboBox)(Controls.Find("comboBoxSetColorSceneCCT" + n, true)[0])).Text = "";
                         }
+                    }
+                    else
+                    {
+                        // Ticking the box above preset 6500, which the device did not report.
+                        ((ComboBox)(Controls.Find("comboBoxSetColorSceneCCT" + n, true)[0])).Text = "";
                     }
                 }
                 else

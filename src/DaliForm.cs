@@ -64,7 +64,7 @@ namespace DaliController
 
 					byte foundAdd=foundUnusedAddress();
 					// foundUnusedAddress returns 64 or more when all 64 slots are taken. In that
-					// case the device is left in the search and is not withdrawn.
+					// case the device keeps no address, but it is still withdrawn below.
 					if(foundAdd<64){
 						// Short address n goes on the wire as (n<<1)|1. For example, slot 5 gives
 						// 0x0B.
@@ -87,11 +87,11 @@ namespace DaliController
 							// running.
 							Application.DoEvents();
 						}
-                        // Withdrawing takes the device out of later compares, so the next pass can
-                        // find the next long address. If this step is skipped, the same device is
-                        // found again and again.
-                        writeToDaliByCmdNumber(dali_cmd_number.DALI_CMD_WITHDRAW, 0, 0, out recvValue, out status);
 					}
+                    // Withdrawing takes the device out of later compares, so the next pass can
+                    // find the next long address. If this step is skipped, the same device is
+                    // found again and again.
+                    writeToDaliByCmdNumber(dali_cmd_number.DALI_CMD_WITHDRAW, 0, 0, out recvValue, out status);
 				}else{
 					// Terminate ends the addressing session once no device answers the compare any
 					// more.
@@ -734,9 +734,8 @@ namespace DaliController
 			WriteToDali(cmd, 0, dtr_val, involve_dtr, true, out daliResponseVal, out daliResponseStatus);
 
 			// The high byte comes back from this extended query, and the low byte is then read
-			// from DTR. The extended query is sent to selectedDaliAddress, but the DTR read goes
-			// to daliAddress, so the two only match when daliAddress equals the current selection.
-			WriteToDaliExtendedCmd(dali_cmd_number.DALI_CMD_APP_EXTENDED_250,selectedDaliAddress,8,out daliResponseVal,out daliResponseStatus);
+			// from DTR. Both go to daliAddress.
+			WriteToDaliExtendedCmd(dali_cmd_number.DALI_CMD_APP_EXTENDED_250,daliAddress,8,out daliResponseVal,out daliResponseStatus);
 			if(daliResponseStatus==(byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
 			{
 				tmp_cctValue=daliResponseVal;

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -43,6 +44,20 @@ namespace DaliController.Tests
                 bus.Click("buttonExtendedAddressing");
                 bus.Click("buttonSearchDevices");
                 Assert.Equal(new[] { "LED module(A00)", "LED module(A01)", "Colour control(A05)" }, bus.Devices());
+            }
+        }
+
+        [Fact]
+        public void ExtendedAddressingEndsWhenNoFreeAddressIsLeft()
+        {
+            using (var bus = new DaliBus(Enumerable.Range(0, 64).Select(n => "6:" + n).Concat(new[] { "8:-" }).ToArray()))
+            {
+                // A search that never ends is stopped by closing the port after 20 s.
+                var port = (System.IO.Ports.SerialPort)typeof(DaliForm).GetField("serialPortDali", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bus.Form);
+                using (new System.Threading.Timer(delegate { port.Close(); }, null, 20000, System.Threading.Timeout.Infinite))
+                    bus.Click("buttonExtendedAddressing");
+                bus.Click("buttonSearchDevices");
+                Assert.Equal(64, bus.Devices().Length);
             }
         }
 
