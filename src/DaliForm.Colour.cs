@@ -294,8 +294,8 @@ namespace DaliController
             sendColorTemperatureTemp(selectedDaliAddress, comboBoxPowerOnCCT);
 
             byte        cmd;
-            bool        repeat;
-            bool        dali_gear;
+            bool        sendTwice;
+            bool        isQuery;
             byte        value;
             byte        received_value;
             byte        received_status;
@@ -307,17 +307,17 @@ namespace DaliController
             {
                 // The value goes into DTR first, because the store command that follows takes its
                 // level from DTR. Swapping the two writes would store whatever DTR held before.
-                findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmd, out value, out repeat, out dali_gear);
+                findDaliCmdDetails(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmd, out value, out sendTwice, out isQuery);
                     // The lookup's value output is replaced with the typed level. The check above
                     // keeps it within a byte before the cast.
                     value = (byte) GetDecStringToInt(comboBoxColorPowerOnLevel.Text);
-                WriteToDali(cmd, 0, value, repeat, true, out received_value, out received_status);
+                WriteToDali(cmd, 0, value, sendTwice, true, out received_value, out received_status);
 
-                findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_STORE_THE_DTR_AS_POWER_ON_LEVEL, out cmd, out value, out repeat, out dali_gear);
+                findDaliCmdDetails(dali_cmd_number.DALI_CMD_STORE_THE_DTR_AS_POWER_ON_LEVEL, out cmd, out value, out sendTwice, out isQuery);
                 // The store is addressed to selectedDaliAddress with the lowest bit set, not to
                 // the cmd byte from the lookup. The lookup supplies only the data value and the
-                // repeat flag.
-                WriteToDali((byte) (selectedDaliAddress | 0x01), 0, value, repeat, true, out received_value, out received_status);
+                // send-twice flag.
+                WriteToDali((byte) (selectedDaliAddress | 0x01), 0, value, sendTwice, true, out received_value, out received_status);
             }
 
             // Pause between frames so the next command does not follow the store straight away.
@@ -332,12 +332,12 @@ namespace DaliController
 
             if ((comboBoxColorSystemFailureLevel.Text != "") && (GetDecStringToInt(comboBoxColorSystemFailureLevel.Text) <= 255))
             {
-                findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmd, out value, out repeat, out dali_gear);
+                findDaliCmdDetails(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmd, out value, out sendTwice, out isQuery);
                     value = (byte) GetDecStringToInt(comboBoxColorSystemFailureLevel.Text);
-                WriteToDali(cmd, 0, value, repeat, true, out received_value, out received_status);
+                WriteToDali(cmd, 0, value, sendTwice, true, out received_value, out received_status);
 
-                findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_STORE_THE_DTR_AS_SYSTEM_FAILURE_LEVEL, out cmd, out value, out repeat, out dali_gear);
-                WriteToDali((byte) (selectedDaliAddress | 0x01), 0, value, repeat, true, out received_value, out received_status);
+                findDaliCmdDetails(dali_cmd_number.DALI_CMD_STORE_THE_DTR_AS_SYSTEM_FAILURE_LEVEL, out cmd, out value, out sendTwice, out isQuery);
+                WriteToDali((byte) (selectedDaliAddress | 0x01), 0, value, sendTwice, true, out received_value, out received_status);
             }
 
             System.Threading.Thread.Sleep(100);

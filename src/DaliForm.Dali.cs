@@ -187,7 +187,7 @@ namespace DaliController
         /// which carries the caller's data), whether the frame is sent twice, as configuration
         /// commands must be, and whether it is a query.
         /// </summary>
-        void findDaliCmdDetails_twice(dali_cmd_number cmdNumber, out byte addressBits, out byte opcode, out bool sendTwice, out bool isQuery)
+        void findDaliCmdDetails(dali_cmd_number cmdNumber, out byte addressBits, out byte opcode, out bool sendTwice, out bool isQuery)
         {
             int code = (int)cmdNumber;
             bool special = code > 0xFF;
@@ -250,7 +250,7 @@ namespace DaliController
             byte opcode;
             bool sendTwice;
             bool isQuery;
-            findDaliCmdDetails_twice(cmdNumber, out addressBits, out opcode, out sendTwice, out isQuery);
+            findDaliCmdDetails(cmdNumber, out addressBits, out opcode, out sendTwice, out isQuery);
             WriteToDali((byte)(daliAddress | addressBits), 0, (byte)(opcode | data), sendTwice, true, out value, out status);
         }
 

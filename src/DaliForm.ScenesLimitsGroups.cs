@@ -113,14 +113,14 @@ namespace DaliController
 
                 byte cmdPrefix;
                 byte cmdCommandCode;
-                bool cmdWaitForAnswer;
                 bool cmdSendTwice;
-                findDaliCmdDetails_twice((dali_cmd_number)cmdCode, out cmdPrefix, out cmdCommandCode, out cmdWaitForAnswer, out cmdSendTwice);
+                bool cmdIsQuery;
+                findDaliCmdDetails((dali_cmd_number)cmdCode, out cmdPrefix, out cmdCommandCode, out cmdSendTwice, out cmdIsQuery);
                 byte recValue;
                 byte recType;
                 // The query goes to the device address ORed with the prefix from the command
                 // table. Only recType 2 is treated as a usable reply below.
-                WriteToDali((byte)(selectedDaliAddress | cmdPrefix), 0, cmdCommandCode, cmdWaitForAnswer, true, out recValue, out recType);
+                WriteToDali((byte)(selectedDaliAddress | cmdPrefix), 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);
 
                 // Any other reply type (for example no answer) leaves the row empty and unticked,
                 // not "MASK". That keeps "nothing heard" distinct from "scene not set".
@@ -243,21 +243,21 @@ namespace DaliController
                 }
 
                 byte cmdPrefix;
-                bool cmdWaitForAnswer;
                 bool cmdSendTwice;
+                bool cmdIsQuery;
                 byte cmdCommandCode;
-                findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmdPrefix, out cmdCommandCode, out cmdWaitForAnswer, out cmdSendTwice);
+                findDaliCmdDetails(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmdPrefix, out cmdCommandCode, out cmdSendTwice, out cmdIsQuery);
                 // The low byte goes into DTR, e.g. 400 (0x190) gives 0x90.
                 cmdCommandCode = (byte)(CTValue & 0x00FF);
                 byte recValue;
                 byte recType;
-                WriteToDali(cmdPrefix, 0, cmdCommandCode, cmdWaitForAnswer, true, out recValue, out recType);     //Send first part
+                WriteToDali(cmdPrefix, 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);     //Send first part
 
-                findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_1, out cmdPrefix, out cmdCommandCode, out cmdWaitForAnswer, out cmdSendTwice);
+                findDaliCmdDetails(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_1, out cmdPrefix, out cmdCommandCode, out cmdSendTwice, out cmdIsQuery);
                 // The high byte goes into DTR1, e.g. 400 gives 0x01. For every value in range this
                 // is 0 or 1, and only MASK gives 0xFF.
                 cmdCommandCode = (byte)(CTValue >> 8);
-                WriteToDali(cmdPrefix, 0, cmdCommandCode, cmdWaitForAnswer, true, out recValue, out recType);     //Send second part
+                WriteToDali(cmdPrefix, 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);     //Send second part
 
                 byte transmitCount;
                 byte receiveCount;
@@ -287,21 +287,21 @@ namespace DaliController
 
                     byte cmdPrefix;
                     byte cmdCommandCode;
-                    bool cmdWaitForAnswer;
                     bool cmdSendTwice;
-                    findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmdPrefix, out cmdCommandCode, out cmdWaitForAnswer, out cmdSendTwice);
+                    bool cmdIsQuery;
+                    findDaliCmdDetails(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmdPrefix, out cmdCommandCode, out cmdSendTwice, out cmdIsQuery);
                     // The scroll bar value is cast to a byte, so it must stay within 0 to 255. The
                     // tick handler sets 254 as the maximum normally used.
                     cmdCommandCode = (byte)(((HScrollBar)(Controls.Find("hScrollBarSetColorSceneLevel" + n, true)[0])).Value);     //Get value from HScroll
 
                     byte recValue;
                     byte recType;
-                    WriteToDali(cmdPrefix, 0, cmdCommandCode, cmdWaitForAnswer, true, out recValue, out recType);
+                    WriteToDali(cmdPrefix, 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);
                     // Same contiguous-enum rule as the query: scene n is STORE_DTR_AS_SCENE_0 + n.
                     int cmdCode = (int)dali_cmd_number.DALI_CMD_STORE_DTR_AS_SCENE_0 + n;      //Store scene
 
-                    findDaliCmdDetails_twice((dali_cmd_number)cmdCode, out cmdPrefix, out cmdCommandCode, out cmdWaitForAnswer, out cmdSendTwice);
-                    WriteToDali((byte)(selectedDaliAddress | 1), 0, cmdCommandCode, cmdWaitForAnswer, true, out recValue, out recType);     // address 1 because of extended address
+                    findDaliCmdDetails((dali_cmd_number)cmdCode, out cmdPrefix, out cmdCommandCode, out cmdSendTwice, out cmdIsQuery);
+                    WriteToDali((byte)(selectedDaliAddress | 1), 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);     // address 1 because of extended address
                 }
                 else
                 {
@@ -310,12 +310,12 @@ namespace DaliController
 
                     byte cmdPrefix;
                     byte cmdCommandCode;
-                    bool cmdWaitForAnswer;
                     bool cmdSendTwice;
-                    findDaliCmdDetails_twice((dali_cmd_number)cmdCode, out cmdPrefix, out cmdCommandCode, out cmdWaitForAnswer, out cmdSendTwice);
+                    bool cmdIsQuery;
+                    findDaliCmdDetails((dali_cmd_number)cmdCode, out cmdPrefix, out cmdCommandCode, out cmdSendTwice, out cmdIsQuery);
                     byte recValue;
                     byte recType;
-                    WriteToDali((byte)(selectedDaliAddress | 1), 0, cmdCommandCode, cmdWaitForAnswer, true, out recValue, out recType);     // address 1 because of extended address
+                    WriteToDali((byte)(selectedDaliAddress | 1), 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);     // address 1 because of extended address
                 }
                 // A 100 ms pause after each scene gives the device time between store or remove
                 // commands. The 16 scenes therefore take at least 1.6 s, during which the UI is
@@ -457,24 +457,24 @@ namespace DaliController
                 }
 
                 byte cmdPrefix;
-                bool cmdWaitForAnswer;
                 bool cmdSendTwice;
+                bool cmdIsQuery;
                 byte cmdCommandCode;
-                findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmdPrefix, out cmdCommandCode, out cmdWaitForAnswer, out cmdSendTwice);
+                findDaliCmdDetails(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmdPrefix, out cmdCommandCode, out cmdSendTwice, out cmdIsQuery);
                 cmdCommandCode = (byte)(CTValue & 0x00FF);
                 byte recValue;
                 byte recType;
-                WriteToDali(cmdPrefix, 0, cmdCommandCode, cmdWaitForAnswer, true, out recValue, out recType);     //Send first part
+                WriteToDali(cmdPrefix, 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);     //Send first part
 
-                findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_1, out cmdPrefix, out cmdCommandCode, out cmdWaitForAnswer, out cmdSendTwice);
+                findDaliCmdDetails(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_1, out cmdPrefix, out cmdCommandCode, out cmdSendTwice, out cmdIsQuery);
                 cmdCommandCode = (byte)(CTValue >> 8);
-                WriteToDali(cmdPrefix, 0, cmdCommandCode, cmdWaitForAnswer, true, out recValue, out recType);     //Send second part
+                WriteToDali(cmdPrefix, 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);     //Send second part
 
-                findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_2, out cmdPrefix, out cmdCommandCode, out cmdWaitForAnswer, out cmdSendTwice);
+                findDaliCmdDetails(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_2, out cmdPrefix, out cmdCommandCode, out cmdSendTwice, out cmdIsQuery);
                 // The DTR2 selector values used by the callers are: 0 coolest, 1 warmest, 2
                 // physical coolest, 3 physical warmest.
                 cmdCommandCode = dtr2;     //Third part has the value DTR
-                WriteToDali(cmdPrefix, 0, cmdCommandCode, cmdWaitForAnswer, true, out recValue, out recType);
+                WriteToDali(cmdPrefix, 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);
 
                 byte transmitCount;
                 byte receiveCount;
@@ -566,8 +566,8 @@ namespace DaliController
             this.Cursor = Cursors.WaitCursor;
             byte cmdPrefix;
             byte cmdCommandCode;
-            bool cmdWaitForAnswer;
             bool cmdSendTwice;
+            bool cmdIsQuery;
             byte recValue;
             byte recType;
 
@@ -580,8 +580,8 @@ namespace DaliController
             Application.DoEvents();
 
             //Query_groups_0_7
-            findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_QUERY_GROUPS_0_7, out cmdPrefix, out cmdCommandCode, out cmdWaitForAnswer, out cmdSendTwice);
-            WriteToDali((byte)(selectedDaliAddress | cmdPrefix), 0, cmdCommandCode, cmdWaitForAnswer, true, out recValue, out recType);
+            findDaliCmdDetails(dali_cmd_number.DALI_CMD_QUERY_GROUPS_0_7, out cmdPrefix, out cmdCommandCode, out cmdSendTwice, out cmdIsQuery);
+            WriteToDali((byte)(selectedDaliAddress | cmdPrefix), 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);
 
 
             //Decode reply to checkbox
@@ -602,8 +602,8 @@ namespace DaliController
             }
 
             //Query_groups_8_15
-            findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_QUERY_GROUPS_8_15, out cmdPrefix, out cmdCommandCode, out cmdWaitForAnswer, out cmdSendTwice);
-            WriteToDali((byte)(selectedDaliAddress | cmdPrefix), 0, cmdCommandCode, cmdWaitForAnswer, true, out recValue, out recType);
+            findDaliCmdDetails(dali_cmd_number.DALI_CMD_QUERY_GROUPS_8_15, out cmdPrefix, out cmdCommandCode, out cmdSendTwice, out cmdIsQuery);
+            WriteToDali((byte)(selectedDaliAddress | cmdPrefix), 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);
 
 
             //Decode reply to checkbox
@@ -643,12 +643,12 @@ namespace DaliController
 
                     byte cmdPrefix;
                     byte cmdCommandCode;
-                    bool cmdWaitForAnswer;
                     bool cmdSendTwice;
-                    findDaliCmdDetails_twice((dali_cmd_number)cmdCode, out cmdPrefix, out cmdCommandCode, out cmdWaitForAnswer, out cmdSendTwice);
+                    bool cmdIsQuery;
+                    findDaliCmdDetails((dali_cmd_number)cmdCode, out cmdPrefix, out cmdCommandCode, out cmdSendTwice, out cmdIsQuery);
                     byte recValue;
                     byte recType;
-                    WriteToDali((byte)(selectedDaliAddress | 1), 0, cmdCommandCode, cmdWaitForAnswer, true, out recValue, out recType);     // address 1 because of extended address
+                    WriteToDali((byte)(selectedDaliAddress | 1), 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);     // address 1 because of extended address
                 }
                 else
                 {
@@ -656,12 +656,12 @@ namespace DaliController
 
                     byte cmdPrefix;
                     byte cmdCommandCode;
-                    bool cmdWaitForAnswer;
                     bool cmdSendTwice;
-                    findDaliCmdDetails_twice((dali_cmd_number)cmdCode, out cmdPrefix, out cmdCommandCode, out cmdWaitForAnswer, out cmdSendTwice);
+                    bool cmdIsQuery;
+                    findDaliCmdDetails((dali_cmd_number)cmdCode, out cmdPrefix, out cmdCommandCode, out cmdSendTwice, out cmdIsQuery);
                     byte recValue;
                     byte recType;
-                    WriteToDali((byte)(selectedDaliAddress | 1), 0, cmdCommandCode, cmdWaitForAnswer, true, out recValue, out recType);     //address 1 because of extended adress
+                    WriteToDali((byte)(selectedDaliAddress | 1), 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);     //address 1 because of extended adress
                 }
             }
             this.Cursor = Cursors.Default;
@@ -692,12 +692,12 @@ namespace DaliController
 
                 byte cmdPrefix;
                 byte cmdCommandCode;
-                bool cmdWaitForAnswer;
                 bool cmdSendTwice;
-                findDaliCmdDetails_twice((dali_cmd_number)cmdCode, out cmdPrefix, out cmdCommandCode, out cmdWaitForAnswer, out cmdSendTwice);
+                bool cmdIsQuery;
+                findDaliCmdDetails((dali_cmd_number)cmdCode, out cmdPrefix, out cmdCommandCode, out cmdSendTwice, out cmdIsQuery);
                 byte recValue;
                 byte recType;
-                WriteToDali((byte)(selectedDaliAddress | cmdPrefix), 0, cmdCommandCode, cmdWaitForAnswer, true, out recValue, out recType);
+                WriteToDali((byte)(selectedDaliAddress | cmdPrefix), 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);
 
                 if (recType == 2)
                 {
@@ -756,20 +756,20 @@ namespace DaliController
 
                         byte cmdPrefix;
                         byte cmdCommandCode;
-                        bool cmdWaitForAnswer;
                         bool cmdSendTwice;
-                        findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmdPrefix, out cmdCommandCode, out cmdWaitForAnswer, out cmdSendTwice);
+                        bool cmdIsQuery;
+                        findDaliCmdDetails(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmdPrefix, out cmdCommandCode, out cmdSendTwice, out cmdIsQuery);
                         // The level comes from the scroll bar, not the text box, so edits typed
                         // into the text are never stored.
                         cmdCommandCode = (byte)(((HScrollBar)(Controls.Find("hScrollBarSceneLevel" + n, true)[0])).Value);     //Get value from HScroll
 
                         byte recValue;
                         byte recType;
-                        WriteToDali(cmdPrefix, 0, cmdCommandCode, cmdWaitForAnswer, true, out recValue, out recType);
+                        WriteToDali(cmdPrefix, 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);
                         int cmdCode = (int)dali_cmd_number.DALI_CMD_STORE_DTR_AS_SCENE_0 + n;      //Store scene
 
-                        findDaliCmdDetails_twice((dali_cmd_number)cmdCode, out cmdPrefix, out cmdCommandCode, out cmdWaitForAnswer, out cmdSendTwice);
-                        WriteToDali((byte)(selectedDaliAddress | 1), 0, cmdCommandCode, cmdWaitForAnswer, true, out recValue, out recType);     // address 1 because of extended address
+                        findDaliCmdDetails((dali_cmd_number)cmdCode, out cmdPrefix, out cmdCommandCode, out cmdSendTwice, out cmdIsQuery);
+                        WriteToDali((byte)(selectedDaliAddress | 1), 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);     // address 1 because of extended address
   
                 }
                 else
@@ -778,12 +778,12 @@ namespace DaliController
 
                     byte cmdPrefix;
                     byte cmdCommandCode;
-                    bool cmdWaitForAnswer;
                     bool cmdSendTwice;
-                    findDaliCmdDetails_twice((dali_cmd_number)cmdCode, out cmdPrefix, out cmdCommandCode, out cmdWaitForAnswer, out cmdSendTwice);
+                    bool cmdIsQuery;
+                    findDaliCmdDetails((dali_cmd_number)cmdCode, out cmdPrefix, out cmdCommandCode, out cmdSendTwice, out cmdIsQuery);
                     byte recValue;
                     byte recType;
-                    WriteToDali((byte)(selectedDaliAddress | 1), 0, cmdCommandCode, cmdWaitForAnswer, true, out recValue, out recType);     // address 1 because of extended address
+                    WriteToDali((byte)(selectedDaliAddress | 1), 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);     // address 1 because of extended address
                 }
                 // The same 100 ms pause per scene as the colour scene save.
                 Thread.Sleep(100);

@@ -450,16 +450,16 @@ namespace DaliController
         {
             byte cmd;
             byte rawcmd;
-            bool bIsAddrQuery;
-            bool bQueued;
+            bool sendTwice;
+            bool isQuery;
             byte data;
             byte status;
 
-            findDaliCmdDetails_twice(cmd_nr, out cmd, out rawcmd, out bIsAddrQuery, out bQueued);
+            findDaliCmdDetails(cmd_nr, out cmd, out rawcmd, out sendTwice, out isQuery);
             // The address byte is ORed with the command bits from the lookup, so the selected
             // address and the command bits must not overlap. Data is always 0 here because this is
             // a query, and the reply comes back through data and status.
-            WriteToDali((byte)(daliAddress | cmd), (byte)0, rawcmd, bIsAddrQuery, true, out data, out status);
+            WriteToDali((byte)(daliAddress | cmd), (byte)0, rawcmd, sendTwice, true, out data, out status);
 
             // A status of 2 is the only case treated as a valid reply; any other status leaves the
             // control blank, so a stale value from an earlier read is never shown.
@@ -519,8 +519,8 @@ namespace DaliController
         {
             byte cmd;
             byte rawcmd;
-            bool bIsAddrQuery;
-            bool bQueued;
+            bool sendTwice;
+            bool isQuery;
             byte data;
             byte status;
 
@@ -546,8 +546,8 @@ namespace DaliController
             textReadVariableFromDali(comboBoxMaxLevel, dali_cmd_number.DALI_CMD_QUERY_MAX_LEVEL, selectedDaliAddress);
 
             // Fade Time/Rate
-            findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_QUERY_FADE_TIME_FADE_RATE, out cmd, out rawcmd, out bIsAddrQuery, out bQueued);
-            WriteToDali((byte)(selectedDaliAddress | cmd), (byte)0, rawcmd, bIsAddrQuery, true, out data, out status);
+            findDaliCmdDetails(dali_cmd_number.DALI_CMD_QUERY_FADE_TIME_FADE_RATE, out cmd, out rawcmd, out sendTwice, out isQuery);
+            WriteToDali((byte)(selectedDaliAddress | cmd), (byte)0, rawcmd, sendTwice, true, out data, out status);
             if (status == 2)
             {
                 // One reply byte holds two 4-bit fields: the low nibble is the fade rate and the
@@ -622,8 +622,8 @@ namespace DaliController
             // Fade Active
             // Reset State
             // Address Missing
-            findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_QUERY_STATUS, out cmd, out rawcmd, out bIsAddrQuery, out bQueued);
-            WriteToDali((byte)(selectedDaliAddress | cmd), (byte)0, rawcmd, bIsAddrQuery, true, out data, out status);
+            findDaliCmdDetails(dali_cmd_number.DALI_CMD_QUERY_STATUS, out cmd, out rawcmd, out sendTwice, out isQuery);
+            WriteToDali((byte)(selectedDaliAddress | cmd), (byte)0, rawcmd, sendTwice, true, out data, out status);
             // This refresh runs before the new text is set, so the status box is repainted with
             // the value set by clearVariables.
             textBoxStatus.Refresh();
@@ -730,8 +730,8 @@ namespace DaliController
 
             // Extended Fade Time Base
             // Extended Fade Time Multiplier
-            findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_QUERY_EXTENDED_FADE_TIME, out cmd, out rawcmd, out bIsAddrQuery, out bQueued);
-            WriteToDali((byte)(selectedDaliAddress | cmd), (byte)0, rawcmd, bIsAddrQuery, true, out data, out status);
+            findDaliCmdDetails(dali_cmd_number.DALI_CMD_QUERY_EXTENDED_FADE_TIME, out cmd, out rawcmd, out sendTwice, out isQuery);
+            WriteToDali((byte)(selectedDaliAddress | cmd), (byte)0, rawcmd, sendTwice, true, out data, out status);
             if (status == 2)
             {
                 // This reply uses the same nibble split but is shown as raw numbers rather than

@@ -118,16 +118,16 @@ namespace DaliController
 				foundAddress[i]=0;
                 byte tmp_dali_address = (byte)(i << 1);
 
-				bool twice_ok;
+				bool isQuery;
 				byte cmd;
-				bool involve_dtr;
-				byte response_val;
-				findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_QUERY_DEVICE_TYPE, out cmd, out response_val, out involve_dtr, out twice_ok);
+				bool sendTwice;
+				byte opcode;
+				findDaliCmdDetails(dali_cmd_number.DALI_CMD_QUERY_DEVICE_TYPE, out cmd, out opcode, out sendTwice, out isQuery);
 
 				byte daliResponseVal,daliResponseStatus;
 				// The query uses the command byte ORed into the shifted address, so bit 0 of the
 				// address is set by cmd.
-				WriteToDali((byte)(tmp_dali_address | cmd), 0, response_val, involve_dtr, true, out daliResponseVal, out daliResponseStatus);
+				WriteToDali((byte)(tmp_dali_address | cmd), 0, opcode, sendTwice, true, out daliResponseVal, out daliResponseStatus);
 				
                 switch(daliResponseStatus)
 				{
@@ -264,24 +264,24 @@ namespace DaliController
 					// 0xff, or any byte of 128 or more. Those cases are rejected here.
 					if(((byte)(selectedDaliAddress>>1))<=0x3f)
 					{
-						bool twice_ok;
+						bool isQuery;
 						byte cmd;
-						bool involve_dtr;
+						bool sendTwice;
 						byte dtr_val;
-						findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmd, out dtr_val, out involve_dtr, out twice_ok);
+						findDaliCmdDetails(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmd, out dtr_val, out sendTwice, out isQuery);
 
 						// The new address is loaded into DTR in the (n<<1)|1 form that
 						// STORE_DTR_AS_SHORT_ADDRESS stores. For example, 10 gives 0x15.
 						dtr_val=(byte)((GetDecStringToInt(comboBoxAddress.Text)<<1) | 1);
 
 						byte daliResponseVal,daliResponseStatus;
-						WriteToDali(cmd, 0, dtr_val, involve_dtr, true, out daliResponseVal, out daliResponseStatus);
+						WriteToDali(cmd, 0, dtr_val, sendTwice, true, out daliResponseVal, out daliResponseStatus);
 
-						findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_STORE_DTR_AS_SHORT_ADDRESS, out cmd, out dtr_val, out involve_dtr, out twice_ok);
+						findDaliCmdDetails(dali_cmd_number.DALI_CMD_STORE_DTR_AS_SHORT_ADDRESS, out cmd, out dtr_val, out sendTwice, out isQuery);
 
 						// The store command goes to the selected device in command form, with bit
 						// 0 set. The value in DTR must already be set before this call.
-						WriteToDali((byte)(selectedDaliAddress|1), 0, dtr_val, involve_dtr, true, out daliResponseVal, out daliResponseStatus);
+						WriteToDali((byte)(selectedDaliAddress|1), 0, dtr_val, sendTwice, true, out daliResponseVal, out daliResponseStatus);
 						updateToolStripStatusLabelAddressCount();
 					}else{
 						MessageBox.Show("需要选择一个DALI设备来修改！","提示信息" ,MessageBoxButtons.OK, MessageBoxIcon.Information );
@@ -533,21 +533,21 @@ namespace DaliController
 		/// </summary>
 		void sendColorTemperature(byte daliAddress,int cctValue)
 		{
-			bool twice_ok;
+			bool isQuery;
 			byte cmd;
-			bool involve_dtr;
+			bool sendTwice;
 			byte dtr_val;
-			findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmd, out dtr_val, out involve_dtr, out twice_ok);
+			findDaliCmdDetails(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmd, out dtr_val, out sendTwice, out isQuery);
 			
 			// For example, 370 splits into DTR=0x72 and DTR1=0x01.
 			dtr_val = (byte)(((int)cctValue) & 0xFF);
 			byte daliResponseVal,daliResponseStatus;
-			WriteToDali(cmd, 0, dtr_val, involve_dtr, true, out daliResponseVal, out daliResponseStatus);
+			WriteToDali(cmd, 0, dtr_val, sendTwice, true, out daliResponseVal, out daliResponseStatus);
 
-			findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_1, out cmd, out dtr_val, out involve_dtr, out twice_ok);
+			findDaliCmdDetails(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_1, out cmd, out dtr_val, out sendTwice, out isQuery);
 
 			dtr_val = (byte)(((int)cctValue) >> 8);
-			WriteToDali(cmd, 0, dtr_val, involve_dtr, true, out daliResponseVal, out daliResponseStatus);
+			WriteToDali(cmd, 0, dtr_val, sendTwice, true, out daliResponseVal, out daliResponseStatus);
 
 			WriteToDaliExtendedCmd(dali_cmd_number.DALI_CMD_APP_EXTENDED_231,daliAddress,8,out daliResponseVal,out daliResponseStatus);
 			WriteToDaliExtendedCmd(dali_cmd_number.DALI_CMD_APP_EXTENDED_226,daliAddress,8,out daliResponseVal,out daliResponseStatus);
@@ -721,17 +721,17 @@ namespace DaliController
 		{
 			long tmp_cctValue=0;
 
-			bool twice_ok;
+			bool isQuery;
 			byte cmd;
-			bool involve_dtr;
+			bool sendTwice;
 			byte dtr_val;
-			findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmd, out dtr_val, out involve_dtr, out twice_ok);
+			findDaliCmdDetails(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmd, out dtr_val, out sendTwice, out isQuery);
 			
 			dtr_val = dtr;
 
 			byte daliResponseVal;
 			// DTR selects which value the next extended query reports back.
-			WriteToDali(cmd, 0, dtr_val, involve_dtr, true, out daliResponseVal, out daliResponseStatus);
+			WriteToDali(cmd, 0, dtr_val, sendTwice, true, out daliResponseVal, out daliResponseStatus);
 
 			// The high byte comes back from this extended query, and the low byte is then read
 			// from DTR. Both go to daliAddress.
@@ -740,8 +740,8 @@ namespace DaliController
 			{
 				tmp_cctValue=daliResponseVal;
 
-				findDaliCmdDetails_twice(dali_cmd_number.DALI_CMD_QUERY_CONTENT_DTR, out cmd, out dtr_val, out involve_dtr, out twice_ok);
-				WriteToDali((byte)(daliAddress | cmd), 0, dtr_val, involve_dtr, true, out daliResponseVal, out daliResponseStatus);
+				findDaliCmdDetails(dali_cmd_number.DALI_CMD_QUERY_CONTENT_DTR, out cmd, out dtr_val, out sendTwice, out isQuery);
+				WriteToDali((byte)(daliAddress | cmd), 0, dtr_val, sendTwice, true, out daliResponseVal, out daliResponseStatus);
 				if(daliResponseStatus==(byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
 				{
 					// For example, a high byte of 0x01 and a low byte of 0x72 give 370.
