@@ -48,7 +48,7 @@ namespace DaliController
             // the high byte of value_l is tested. 0xFFFF, or 0xFF in the high byte, is shown as
             // MASK.
             readColorTemperatureValue(selectedDaliAddress, 240, out value_l, out status);
-            if (status == 2)
+            if (status == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
 
             {
                 if ((value_l == 0xffff) || (((value_l >> 8) & 0xff) == 0xff))
@@ -60,7 +60,7 @@ namespace DaliController
                     // This overwrites value_l and status from the 240 read. Nothing below needs
                     // the earlier reply.
                     readColorTemperatureValue(selectedDaliAddress, 226, out value_l, out status);
-                    if (status == 2)
+                    if (status == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
                     {
                         // Zero is mapped to MASK here, and that also keeps the division below from
                         // dividing by zero. Together with 0xFFFF it is the only reply treated as
@@ -98,7 +98,7 @@ namespace DaliController
             // here rather than reusing the earlier reply, so the system-failure field reflects its
             // own reads.
             readColorTemperatureValue(selectedDaliAddress, 240, out value_l, out status);
-            if (status == 2)
+            if (status == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
 
             {
                 if ((value_l == 0xffff) || (((value_l >> 8) & 0xff) == 0xff))
@@ -108,7 +108,7 @@ namespace DaliController
                 else if (((value_l >> 8) & 0x20) == 0x20)
                 {
                     readColorTemperatureValue(selectedDaliAddress, 226, out value_l, out status);
-                    if (status == 2)
+                    if (status == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
                     {
                         if ((value_l == 0xffff) || (value_l == 0x00))
                         {
@@ -140,7 +140,7 @@ namespace DaliController
             // a reply with both bits set shows "Color Temperature". A reply with neither bit set,
             // and not MASK, leaves the text blank.
             readColorTemperatureValue(selectedDaliAddress, 240, out value_l, out status);
-            if (status == 2)
+            if (status == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
             {
                 if ((value_l == 0xffff) || (((value_l >> 8) & 0xff) == 0xff))
                 {
@@ -164,7 +164,7 @@ namespace DaliController
             // The actual colour temperature is read on its own, whatever colour type was just
             // shown. It uses the same MASK rule and the same truncated conversion as above.
             readColorTemperatureValue(selectedDaliAddress, 226, out value_l, out status);
-            if (status == 2)
+            if (status == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
             {
                 if ((value_l == 0xffff) || (value_l == 0x00))
                 {
@@ -187,7 +187,7 @@ namespace DaliController
             // value goes in the text box, and each of the eight bits goes to its own Yes/No label,
             // bit 0 first.
             WriteToDaliExtendedCmd(dali_cmd_number.DALI_CMD_APP_EXTENDED_248, selectedDaliAddress, 8, out byte_value, out status);
-            if (status == 2)
+            if (status == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
             {
                 textBoxColorStatus.Text = "" + byte_value;
                 if ((byte_value & 0x01) == 0x01)

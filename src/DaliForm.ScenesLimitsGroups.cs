@@ -124,7 +124,7 @@ namespace DaliController
 
                 // Any other reply type (for example no answer) leaves the row empty and unticked,
                 // not "MASK". That keeps "nothing heard" distinct from "scene not set".
-                if (recType == 2)
+                if (recType == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
                 {
                     // A reply of 255 means the scene holds no level. It is shown as MASK and
                     // unticked, so a later save sends a remove for this scene.
@@ -174,7 +174,7 @@ namespace DaliController
                         // clear loop left it.
                         readColorTemperatureValue(selectedDaliAddress, 0xE2, out recValue16, out recType);
 
-                        if (recType == 2)
+                        if (recType == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
                         {
                             // A mirek reply of 0xFFFF means no colour temperature is stored for
                             // this scene.
@@ -350,7 +350,7 @@ namespace DaliController
             readColorTemperatureValue(selectedDaliAddress, 0x83, out recValue, out recType);
             // As with scenes: recType 2 is a value, 0xFFFF shows MASK, and anything else leaves
             // the box blank.
-            if (recType == 2)
+            if (recType == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
             {
                 if (recValue == 65535)
                 {
@@ -374,7 +374,7 @@ namespace DaliController
 
             //Read warmest color temperature
             readColorTemperatureValue(selectedDaliAddress, 0x82, out recValue, out recType);
-            if (recType == 2)
+            if (recType == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
             {
                 if (recValue == 65535)
                 {
@@ -393,7 +393,7 @@ namespace DaliController
 
             //Read coolest color temperature
             readColorTemperatureValue(selectedDaliAddress, 0x80, out recValue, out recType);
-            if (recType == 2)
+            if (recType == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
             {
                 if (recValue == 65535)
                 {
@@ -412,7 +412,7 @@ namespace DaliController
 
             //Read physical coolest color temperature
             readColorTemperatureValue(selectedDaliAddress, 0x81, out recValue, out recType);
-            if (recType == 2)
+            if (recType == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
             {
                 if (recValue == 65535)
                 {
@@ -585,7 +585,7 @@ namespace DaliController
 
 
             //Decode reply to checkbox
-            if (recType == 2)
+            if (recType == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
             {
                 for (byte i = 0; i < 8; i++)
                 {
@@ -607,7 +607,7 @@ namespace DaliController
 
 
             //Decode reply to checkbox
-            if (recType == 2)
+            if (recType == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
             {
                 for (byte i = 8; i < 16; i++)
                 {
@@ -699,7 +699,7 @@ namespace DaliController
                 byte recType;
                 WriteToDali((byte)(selectedDaliAddress | cmdPrefix), 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);
 
-                if (recType == 2)
+                if (recType == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
                 {
                     // 255 means the scene is not set: it shows MASK and is unticked, so a save
                     // removes it.

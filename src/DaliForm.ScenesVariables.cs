@@ -463,7 +463,7 @@ namespace DaliController
 
             // A status of 2 is the only case treated as a valid reply; any other status leaves the
             // control blank, so a stale value from an earlier read is never shown.
-            if (status == 2)
+            if (status == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
             {
                 // A scene query that answers 255 with status 2 is shown as MASK rather than a
                 // number. The check relies on the control name prefix, so renaming the scene boxes
@@ -498,7 +498,7 @@ namespace DaliController
 
             WriteToDaliExtendedCmd(cmd_nr, daliAddress, daliDeviceType, out data, out status);
 
-            if (status == 2)
+            if (status == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
             {
                 control.Text = data.ToString();
   
@@ -548,7 +548,7 @@ namespace DaliController
             // Fade Time/Rate
             findDaliCmdDetails(dali_cmd_number.DALI_CMD_QUERY_FADE_TIME_FADE_RATE, out cmd, out rawcmd, out sendTwice, out isQuery);
             WriteToDali((byte)(selectedDaliAddress | cmd), (byte)0, rawcmd, sendTwice, true, out data, out status);
-            if (status == 2)
+            if (status == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
             {
                 // One reply byte holds two 4-bit fields: the low nibble is the fade rate and the
                 // high nibble is the fade time. For example, 0x73 gives rate index 3 and time
@@ -627,7 +627,7 @@ namespace DaliController
             // This refresh runs before the new text is set, so the status box is repainted with
             // the value set by clearVariables.
             textBoxStatus.Refresh();
-            if (status == 2)
+            if (status == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
             {
                 textBoxStatus.Text = data.ToString();
                 byte tcmd = data;
@@ -732,7 +732,7 @@ namespace DaliController
             // Extended Fade Time Multiplier
             findDaliCmdDetails(dali_cmd_number.DALI_CMD_QUERY_EXTENDED_FADE_TIME, out cmd, out rawcmd, out sendTwice, out isQuery);
             WriteToDali((byte)(selectedDaliAddress | cmd), (byte)0, rawcmd, sendTwice, true, out data, out status);
-            if (status == 2)
+            if (status == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
             {
                 // This reply uses the same nibble split but is shown as raw numbers rather than
                 // item lookups. For example, 0x25 gives base 5 and multiplier 2.
