@@ -147,7 +147,7 @@ namespace DaliController
                         }
                         else
                         {
-                            ((TextBox)(Controls.Find("textBoxSetColorSceneLevel" + n, true)[0])).Text = recValue.ToString() + "[" + logLevelToPersent[recValue].ToString() + "%]";
+                            ((TextBox)(Controls.Find("textBoxSetColorSceneLevel" + n, true)[0])).Text = recValue.ToString() + "[" + logLevelToPersent[recValue] + "%]";
                         }
                         ((HScrollBar)(Controls.Find("hScrollBarSetColorSceneLevel" + n, true)[0])).Enabled = true;
                         ((HScrollBar)(Controls.Find("hScrollBarSetColorSceneLevel" + n, true)[0])).Value = recValue;
@@ -259,11 +259,9 @@ namespace DaliController
                 cmdCommandCode = (byte)(CTValue >> 8);
                 WriteToDali(cmdPrefix, 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);     //Send second part
 
-                byte transmitCount;
-                byte receiveCount;
                 // The extended command reads DTR and DTR1, so both writes above must happen first
                 // and in this order on the same bus.
-                WriteToDaliExtendedCmd(dali_cmd_number.DALI_CMD_APP_EXTENDED_231, daliAddress, 8, out transmitCount, out receiveCount);
+                WriteToDaliExtendedCmd(dali_cmd_number.DALI_CMD_APP_EXTENDED_231, daliAddress, 8, out recValue, out recType);
             }
         }
 
@@ -476,11 +474,9 @@ namespace DaliController
                 cmdCommandCode = dtr2;     //Third part has the value DTR
                 WriteToDali(cmdPrefix, 0, cmdCommandCode, cmdSendTwice, true, out recValue, out recType);
 
-                byte transmitCount;
-                byte receiveCount;
                 // All three data registers must be loaded before this extended command, because it
                 // takes value and selector from them.
-                WriteToDaliExtendedCmd(dali_cmd_number.DALI_CMD_APP_EXTENDED_242, daliAddress, 8, out transmitCount, out receiveCount);
+                WriteToDaliExtendedCmd(dali_cmd_number.DALI_CMD_APP_EXTENDED_242, daliAddress, 8, out recValue, out recType);
             }
         }
 
@@ -721,7 +717,7 @@ namespace DaliController
                         }
                         else
                         {
-                            ((TextBox)(Controls.Find("textBoxSetScene" + n, true)[0])).Text = recValue.ToString() + "[" + logLevelToPersent[recValue].ToString() + "%]";                            
+                            ((TextBox)(Controls.Find("textBoxSetScene" + n, true)[0])).Text = recValue.ToString() + "[" + logLevelToPersent[recValue] + "%]";                            
                         }
                         ((HScrollBar)(Controls.Find("hScrollBarSceneLevel" + n, true)[0])).Enabled = true;
                         ((HScrollBar)(Controls.Find("hScrollBarSceneLevel" + n, true)[0])).Value = recValue;
@@ -807,7 +803,7 @@ namespace DaliController
             }
             else            
             {
-                textBoxSetScene0.Text = hScrollBarSceneLevel0.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel0.Value].ToString() + "%]";
+                textBoxSetScene0.Text = hScrollBarSceneLevel0.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel0.Value] + "%]";
             }
 
             // Value_ARC is a shared field, so every slider overwrites it with the last level sent.
@@ -826,7 +822,7 @@ namespace DaliController
             }
             else            
             {
-                textBoxSetScene1.Text = hScrollBarSceneLevel1.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel1.Value].ToString() + "%]";
+                textBoxSetScene1.Text = hScrollBarSceneLevel1.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel1.Value] + "%]";
             }
 
             Value_ARC = (byte)hScrollBarSceneLevel1.Value;
@@ -844,7 +840,7 @@ namespace DaliController
             }
             else            
             {
-                textBoxSetScene2.Text = hScrollBarSceneLevel2.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel2.Value].ToString() + "%]";
+                textBoxSetScene2.Text = hScrollBarSceneLevel2.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel2.Value] + "%]";
             }
 
             Value_ARC = (byte)hScrollBarSceneLevel2.Value;
@@ -862,7 +858,7 @@ namespace DaliController
             }
             else            
             {
-                textBoxSetScene3.Text = hScrollBarSceneLevel3.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel3.Value].ToString() + "%]";
+                textBoxSetScene3.Text = hScrollBarSceneLevel3.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel3.Value] + "%]";
             }
 
             Value_ARC = (byte)hScrollBarSceneLevel3.Value;
@@ -881,7 +877,7 @@ namespace DaliController
             }
             else            
             {
-                textBoxSetScene4.Text = hScrollBarSceneLevel4.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel4.Value].ToString() + "%]";
+                textBoxSetScene4.Text = hScrollBarSceneLevel4.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel4.Value] + "%]";
             }
 
             Value_ARC = (byte)hScrollBarSceneLevel4.Value;
@@ -900,7 +896,7 @@ namespace DaliController
             }
             else            
             {
-                textBoxSetScene5.Text = hScrollBarSceneLevel5.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel5.Value].ToString() + "%]";
+                textBoxSetScene5.Text = hScrollBarSceneLevel5.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel5.Value] + "%]";
             }
 
             Value_ARC = (byte)hScrollBarSceneLevel5.Value;
@@ -918,7 +914,7 @@ namespace DaliController
             }
             else            
             {
-                textBoxSetScene6.Text = hScrollBarSceneLevel6.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel6.Value].ToString() + "%]";
+                textBoxSetScene6.Text = hScrollBarSceneLevel6.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel6.Value] + "%]";
             }
 
             Value_ARC = (byte)hScrollBarSceneLevel6.Value;
@@ -936,7 +932,7 @@ namespace DaliController
             }
             else            
             {
-                textBoxSetScene7.Text = hScrollBarSceneLevel7.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel7.Value].ToString() + "%]";
+                textBoxSetScene7.Text = hScrollBarSceneLevel7.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel7.Value] + "%]";
             }
 
             Value_ARC = (byte)hScrollBarSceneLevel7.Value;
@@ -954,7 +950,7 @@ namespace DaliController
             }
             else            
             {
-                textBoxSetScene8.Text = hScrollBarSceneLevel8.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel8.Value].ToString() + "%]";
+                textBoxSetScene8.Text = hScrollBarSceneLevel8.Value.ToString() + "[" + logLevelToPersent[hScrollBarSceneLevel8.Value] + "%]";
             }
 
             Value_ARC = (byte)hScrollBarSceneLevel8.Value;

@@ -459,7 +459,7 @@ namespace DaliController
             // The address byte is ORed with the command bits from the lookup, so the selected
             // address and the command bits must not overlap. Data is always 0 here because this is
             // a query, and the reply comes back through data and status.
-            WriteToDali((byte)(daliAddress | cmd), (byte)0, rawcmd, sendTwice, true, out data, out status);
+            WriteToDali((byte)(daliAddress | cmd), 0, rawcmd, sendTwice, true, out data, out status);
 
             // A status of 2 is the only case treated as a valid reply; any other status leaves the
             // control blank, so a stale value from an earlier read is never shown.
@@ -547,7 +547,7 @@ namespace DaliController
 
             // Fade Time/Rate
             findDaliCmdDetails(dali_cmd_number.DALI_CMD_QUERY_FADE_TIME_FADE_RATE, out cmd, out rawcmd, out sendTwice, out isQuery);
-            WriteToDali((byte)(selectedDaliAddress | cmd), (byte)0, rawcmd, sendTwice, true, out data, out status);
+            WriteToDali((byte)(selectedDaliAddress | cmd), 0, rawcmd, sendTwice, true, out data, out status);
             if (status == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
             {
                 // One reply byte holds two 4-bit fields: the low nibble is the fade rate and the
@@ -623,18 +623,17 @@ namespace DaliController
             // Reset State
             // Address Missing
             findDaliCmdDetails(dali_cmd_number.DALI_CMD_QUERY_STATUS, out cmd, out rawcmd, out sendTwice, out isQuery);
-            WriteToDali((byte)(selectedDaliAddress | cmd), (byte)0, rawcmd, sendTwice, true, out data, out status);
+            WriteToDali((byte)(selectedDaliAddress | cmd), 0, rawcmd, sendTwice, true, out data, out status);
             // This refresh runs before the new text is set, so the status box is repainted with
             // the value set by clearVariables.
             textBoxStatus.Refresh();
             if (status == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
             {
                 textBoxStatus.Text = data.ToString();
-                byte tcmd = data;
                 // Bit 0 is read in the opposite sense to the other bits: a clear bit shows "Yes"
                 // for Ready, and a set bit shows "No". Bits 1 to 7 each show "Yes" (or "Running"
                 // for fade) when set.
-                if ((tcmd & 1) == 0)
+                if ((data & 1) == 0)
                 {
                     labelStatusReady.Text = "Yes";
                 }
@@ -642,7 +641,7 @@ namespace DaliController
                 {
                     labelStatusReady.Text = "No";
                 }
-                if ((tcmd & 2) == 0)
+                if ((data & 2) == 0)
                 {
                     labelStatusLampFailure.Text = "No";
                 }
@@ -650,7 +649,7 @@ namespace DaliController
                 {
                     labelStatusLampFailure.Text = "Yes";
                 }
-                if ((tcmd & 4) == 0)
+                if ((data & 4) == 0)
                 {
                     labelStatusLampOn.Text = "No";
                 }
@@ -658,7 +657,7 @@ namespace DaliController
                 {
                     labelStatusLampOn.Text = "Yes";
                 }
-                if ((tcmd & 8) == 0)
+                if ((data & 8) == 0)
                 {
                     labelStatusLimitViolation.Text = "No";
                 }
@@ -666,7 +665,7 @@ namespace DaliController
                 {
                     labelStatusLimitViolation.Text = "Yes";
                 }
-                if ((tcmd & 0x10) == 0)
+                if ((data & 0x10) == 0)
                 {
                     labelStatusFadeActive.Text = "No";
                 }
@@ -674,7 +673,7 @@ namespace DaliController
                 {
                     labelStatusFadeActive.Text = "Running";
                 }
-                if ((tcmd & 0x20) == 0)
+                if ((data & 0x20) == 0)
                 {
                     labelStatusResetState.Text = "No";
                 }
@@ -682,7 +681,7 @@ namespace DaliController
                 {
                     labelStatusResetState.Text = "Yes";
                 }
-                if ((tcmd & 0x40) == 0)
+                if ((data & 0x40) == 0)
                 {
                     labelStatusAddressMissing.Text = "No";
                 }
@@ -690,7 +689,7 @@ namespace DaliController
                 {
                     labelStatusAddressMissing.Text = "Yes";
                 }
-                if ((tcmd & 0x80) == 0)
+                if ((data & 0x80) == 0)
                 {
                     labelStatusPowerOnLevel.Text = "No";
                 }
@@ -731,7 +730,7 @@ namespace DaliController
             // Extended Fade Time Base
             // Extended Fade Time Multiplier
             findDaliCmdDetails(dali_cmd_number.DALI_CMD_QUERY_EXTENDED_FADE_TIME, out cmd, out rawcmd, out sendTwice, out isQuery);
-            WriteToDali((byte)(selectedDaliAddress | cmd), (byte)0, rawcmd, sendTwice, true, out data, out status);
+            WriteToDali((byte)(selectedDaliAddress | cmd), 0, rawcmd, sendTwice, true, out data, out status);
             if (status == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
             {
                 // This reply uses the same nibble split but is shown as raw numbers rather than

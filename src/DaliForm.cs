@@ -143,9 +143,9 @@ namespace DaliController
 					// The device answered but gave no readable type. It is marked 0xfe so the slot
 					// still counts as used, and it is shown as Error without a group.
 					case (byte)dali_rcmd_status.DALI_NO_YES://I am here,but I know not yourt type.
-						foundAddress[i]=(byte)0xfe;
+						foundAddress[i]=0xfe;
 						TreeNodeDevice[i]=TreeNodeDevices.Nodes.Add("Error(A"+i.ToString("D2")+")");
-                        TreeNodeDevice[i].Name = (tmp_dali_address).ToString();
+                        TreeNodeDevice[i].Name = tmp_dali_address.ToString();
 						treeViewDali.ExpandAll();
 						updateToolStripStatusLabelAddressCount();
 						Application.DoEvents();
@@ -245,10 +245,10 @@ namespace DaliController
 					foundAddress[index]=0;
 
 				updateToolStripStatusLabelAddressCount();
-			}else if(((byte)(selectedDaliAddress>>1))<=0x3f){
+			}else if((selectedDaliAddress>>1)<=0x3f){
 				// selectedDaliAddress holds the wire form, so >>1 gives the slot index. A group
 				// (128 or more) keeps its node; its members leave the list on the next search.
-				foundAddress[(byte)(selectedDaliAddress>>1)]=0;
+				foundAddress[selectedDaliAddress>>1]=0;
 				treeViewDali.SelectedNode.Remove();
 				treeviewDelDeviceFromGroupByName(selectedDaliAddress.ToString());
 			}
@@ -262,7 +262,7 @@ namespace DaliController
 				if(GetDecStringToInt(comboBoxAddress.Text)<=0x3f){
 					// The shifted selection is above 0x3f when the selection is the broadcast
 					// 0xff, or any byte of 128 or more. Those cases are rejected here.
-					if(((byte)(selectedDaliAddress>>1))<=0x3f)
+					if((selectedDaliAddress>>1)<=0x3f)
 					{
 						bool isQuery;
 						byte cmd;
@@ -336,7 +336,7 @@ namespace DaliController
 		private void setLevelDap(byte daliAddress,byte levelValue,bool isLinearChecked)
 		{
 			byte daliResponseVal,daliResponseStatus;
-            WriteToDali((byte)((daliAddress&0xFE)),0,levelValue,false,true,out daliResponseVal,out daliResponseStatus);
+            WriteToDali((byte)(daliAddress&0xFE),0,levelValue,false,true,out daliResponseVal,out daliResponseStatus);
 
 			if(levelValue==255)
 			{
@@ -540,13 +540,13 @@ namespace DaliController
 			findDaliCmdDetails(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_DTR, out cmd, out dtr_val, out sendTwice, out isQuery);
 			
 			// For example, 370 splits into DTR=0x72 and DTR1=0x01.
-			dtr_val = (byte)(((int)cctValue) & 0xFF);
+			dtr_val = (byte)(cctValue & 0xFF);
 			byte daliResponseVal,daliResponseStatus;
 			WriteToDali(cmd, 0, dtr_val, sendTwice, true, out daliResponseVal, out daliResponseStatus);
 
 			findDaliCmdDetails(dali_cmd_number.DALI_CMD_DATA_TRANSFER_REGISTER_1, out cmd, out dtr_val, out sendTwice, out isQuery);
 
-			dtr_val = (byte)(((int)cctValue) >> 8);
+			dtr_val = (byte)(cctValue >> 8);
 			WriteToDali(cmd, 0, dtr_val, sendTwice, true, out daliResponseVal, out daliResponseStatus);
 
 			WriteToDaliExtendedCmd(dali_cmd_number.DALI_CMD_APP_EXTENDED_231,daliAddress,8,out daliResponseVal,out daliResponseStatus);
