@@ -170,8 +170,8 @@ namespace DaliController
                     else if ((recValue16 >> 8 & 0x20) == 0x20)
                     {
                         // Only when bit 0x20 of the high byte is set is the mirek value read with
-                        // selector 0xE2. If the bit is clear, the CCT box is left empty, as the
-                        // clear loop left it.
+                        // selector 0xE2. If the bit is clear, the else branch below empties the
+                        // CCT box.
                         readColorTemperatureValue(selectedDaliAddress, 0xE2, out recValue16, out recType);
 
                         if (recType == (byte)dali_rcmd_status.DALI_QUERY_VALUE_YES)
